@@ -1,0 +1,16 @@
+using System;
+
+
+namespace UnityEngine.Tilemaps
+{
+    [Serializable]
+    enum GridInformationType
+    {
+        Integer,
+        String,
+        Float,
+        Double,
+        UnityObject,
+        Color
+    }
+}
