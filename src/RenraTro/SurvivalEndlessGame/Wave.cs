@@ -1,0 +1,7 @@
+namespace RenraTro.SurvivalEndlessGame
+{
+    public class Wave
+    {
+        public int Number;
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for TextMeshPro.
+namespace TMPro
+{
+    public class TMP_Text
+    {
+        public string text;
+    }
+}
