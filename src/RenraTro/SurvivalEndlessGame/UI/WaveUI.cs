@@ -27,7 +27,7 @@ namespace RenraTro.SurvivalEndlessGame.UI
             
             // The wave manager's current wave is read at this moment, so it must already hold the
             // prepared wave.
-            int waveNumber = MMSingleton<EndlessGameMode>.Instance.WaveManager.CurrentWave.Number;
+            int waveNumber = EndlessGameMode.Instance.WaveManager.CurrentWave.Number;
             waveLabel.text = $"Wave {waveNumber}";
         }
     }
